@@ -73,7 +73,7 @@ namespace DalraNia.Pixera
 					a.writeID(43);
 					a.writeMethode("Pixera.Timelines." + System.Reflection.MethodBase.GetCurrentMethod().Name);
 
-					a.writeParamsLong("handle", Timelines.handle);
+					a.writeParamsDouble("id", id);
 					a.endparams();
 
 
@@ -776,7 +776,7 @@ namespace DalraNia.Pixera
                         a.writeMethode("Pixera.Timelines.Layer." + System.Reflection.MethodBase.GetCurrentMethod().Name);
 
                         a.writeParamsLong("handle", Timelines.handle);
-                a.writeParamsDouble("time", index);
+                a.writeParamsInt("index", index);
                         a.endparams();
                         
                         a = c.Send(a);
@@ -904,6 +904,7 @@ namespace DalraNia.Pixera
                         a.writeMethode("Pixera.Timelines.Clip." + System.Reflection.MethodBase.GetCurrentMethod().Name);
 
                         a.writeParamsLong("handle", Timelines.handle);
+                a.writeParamsDouble("resId", resId);
                         a.endparams();
                         
                         a = c.Send(a);
@@ -918,6 +919,9 @@ namespace DalraNia.Pixera
                         a.writeMethode("Pixera.Timelines.Clip." + System.Reflection.MethodBase.GetCurrentMethod().Name);
 
                         a.writeParamsLong("handle", Timelines.handle);
+                a.writeParamsString("namePath", namePath);
+                a.writeParamsDouble("time", time);
+                a.writeParamsDouble("value", value);
                         a.endparams();
                         
                         a = c.Send(a);

@@ -31,7 +31,7 @@ namespace DalraNia
 		}
 		public void requestCallback(string functionName)
 		{
-			new DalraNia.Pixera.Utility(client).outputDebug(functionName);
+			new DalraNia.Pixera.Utility(client).requestCallback(functionName);
 		}
 		public double getConveyor(string conveyorName)
 		{
@@ -361,7 +361,7 @@ namespace DalraNia
 			}
 			public string getName(int index)
 			{
-				Resources.handle = Resources.folder_handle;
+				Resources.handle = new Resources.ResourceFolder(client).getResourceAtIndex(index);
 				return new Resources.Resource(client).getName();
 			}
 			public List<long> getResources()
@@ -376,12 +376,12 @@ namespace DalraNia
 			}
 			public double getId(int index)
 			{
-				Resources.handle = Resources.folder_handle;
+				Resources.handle = new Resources.ResourceFolder(client).getResourceAtIndex(index);
 				return new Resources.Resource(client).getId();
 			}
 			public string getThumbnailAsBase64(int index)
 			{
-				Resources.handle = Resources.folder_handle;
+				Resources.handle = new Resources.ResourceFolder(client).getResourceAtIndex(index);
 				return new Resources.Resource(client).getThumbnailAsBase64();
 			}
 
@@ -1025,7 +1025,7 @@ namespace DalraNia
 		public void SetResourceAtIndexAtTimelineByName(string TimelineName, int LayerIndex, double frame)
 		{
 			Timelines.handle = new Timelines(client).getTimelineFromName(TimelineName);
-			Timelines.handle = new Timelines.Timeline(client).getCueAtIndex(LayerIndex);
+			Timelines.handle = new Timelines.Timeline(client).getLayerAtIndex(LayerIndex);
 			Timelines.handle = new Timelines.Layer(client).createClipAtTime(frame);
 		}
 

@@ -143,7 +143,7 @@ namespace DalraNia.client
             }
             Console.WriteLine("Response: " + Encoding.UTF8.GetString(reply));
             responseString = Encoding.UTF8.GetString(reply);
-            return new ByteUtil(reply);
+            return new ByteUtil(Encoding.UTF8.GetBytes(responseString.Split(new[] { "0xPX" }, StringSplitOptions.None)[0]));
 
         }
 

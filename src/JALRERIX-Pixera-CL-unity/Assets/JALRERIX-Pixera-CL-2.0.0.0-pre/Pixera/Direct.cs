@@ -51,7 +51,8 @@ namespace DalraNia.Pixera
             data.endparams();
             data = c.Send(data);
              
-            return data.readLong();
+            handle = data.readLong();
+            return handle;
         }
 
         public class Screen : Direct
@@ -81,6 +82,7 @@ namespace DalraNia.Pixera
 
                 data.writeID(182);
                 data.writeMethode("Pixera.Direct." + MethodBase.GetCurrentMethod().Name);
+                data.writeParamsLong("handle", handle);
                 data.writeParamsDouble("xPos", xPos);
                 data.writeParamsDouble("yPos", yPos);
                 data.writeParamsDouble("zPos", zPos);

@@ -314,7 +314,7 @@ namespace DalraNia.Pixera
 
                 data.writeID(16);
                 data.writeMethode("Pixera.Resources.Resource." + MethodBase.GetCurrentMethod().Name);
-                data.writeParamsLong("handle", file_handle);
+                data.writeParamsLong("handle", handle);
                 data.endparams();
                 data = c.Send(data);
                 return data.readString();
