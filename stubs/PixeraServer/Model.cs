@@ -214,7 +214,7 @@ namespace PixeraServer
             {
                 JToken folder = new JObject { ["children"] = root["resources"] };
                 foreach (var n in ((string)p["namePath"]).Split('/'))
-                    folder = folder["children"]?.FirstOrDefault(x => (string)x["name"] == n);
+                    folder = folder?["children"]?.FirstOrDefault(x => (string)x["name"] == n);
                 return folder?["children"] != null ? folder["handle"] : 0;
             });
             On("Resources", "getJsonDescrip", (o, p, m) => root["resources"].ToString());

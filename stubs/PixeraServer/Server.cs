@@ -57,7 +57,7 @@ namespace PixeraServer
                 }
             }
             catch (SocketException) { }
-            catch (ObjectDisposedException) { }
+            catch (InvalidOperationException) { }
         }
 
         void Serve(TcpClient client)
@@ -93,14 +93,15 @@ namespace PixeraServer
                 }
                 catch (IOException) { }
             }
-            if (model.Closed) Stop();
         }
 
         byte[] Answer(byte[] body)
         {
             var request = JObject.Parse(Encoding.UTF8.GetString(body));
             Console.WriteLine("PIXERA stand-in answers " + request["method"]);
-            return Encoding.UTF8.GetBytes(model.Call(request).ToString(Formatting.None));
+            var reply = Encoding.UTF8.GetBytes(model.Call(request).ToString(Formatting.None));
+            if (model.Closed) Stop(); // closeApp: no new connections; this one still gets its reply
+            return reply;
         }
 
         // exactly n bytes, or null where the connection closes first

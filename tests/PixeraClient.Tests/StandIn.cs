@@ -1,6 +1,8 @@
 using System;
 using System.IO;
-using DalraNia;
+using System.Linq;
+using DalraNia.client;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 // the library keeps its handles in static fields: one test at a time
@@ -14,6 +16,7 @@ namespace PixeraClient.Tests
         protected readonly PixeraServer.Server server = new PixeraServer.Server(0, Path.Combine(AppContext.BaseDirectory, "project.json"));
         protected readonly DalraNia.PixeraClient pixera;
         protected readonly string temp = Path.Combine(Path.GetTempPath(), "pixera-" + Guid.NewGuid().ToString("N"));
+        PIXERA rawClient;
 
         protected StandIn()
         {
@@ -21,8 +24,24 @@ namespace PixeraClient.Tests
             Directory.CreateDirectory(temp);
         }
 
+        /** <summary>A second connection, for the API classes where PixeraClient has no call.</summary> */
+        protected PIXERA raw => rawClient ??= new PIXERA("127.0.0.1", server.Port);
+
+        /** <summary>The stand-in's whole state, read back through saveProjectAs.</summary> */
+        protected JObject Saved()
+        {
+            var file = Path.Combine(temp, "saved.json");
+            pixera.saveProjectAs(file);
+            return JObject.Parse(File.ReadAllText(file));
+        }
+
+        protected double Now(string timeline) => pixera.TimelineGetCurrentTimeByName(timeline).total_frames;
+
+        protected static string Xyz(JToken vector) => string.Join(" ", ((JObject)vector).Properties().Select(p => (double)p.Value));
+
         public void Dispose()
         {
+            rawClient?.Disconnect();
             pixera.Dispose();
             server.Stop();
             Directory.Delete(temp, true);

@@ -181,8 +181,8 @@ namespace DalraNia.client
                     }
                 }
             }
-            res.Close();
             responseString = Environment.NewLine + res.Headers?.ToString() + jsonResult;
+            res.Close();
 
             return new ByteUtil(Encoding.UTF8.GetBytes(jsonResult));
 
