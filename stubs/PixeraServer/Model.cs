@@ -98,7 +98,7 @@ namespace PixeraServer
 
         // getFooBar / setFooBar -> fooBar
         static string Key(string m) => char.ToLower(m[3]) + m.Substring(4);
-        static JToken Arg(JObject p, int i) => p.Properties().Where(x => x.Name != "handle").ElementAt(i).Value;
+        static JToken Arg(JObject p) => p.Properties().First(x => x.Name != "handle").Value;
         static JObject Args(JObject p)
         {
             var a = (JObject)p.DeepClone();
@@ -135,7 +135,7 @@ namespace PixeraServer
             foreach (var n in names.Split(' ')) handlers["Pixera." + cls + "." + n] = (fn, nullOk);
         }
         void Get(string cls, string names) => On(cls, names, (o, p, m) => (o ?? root)[Key(m)]);
-        void Set(string cls, string names, JToken answer) => On(cls, names, (o, p, m) => { (o ?? root)[Key(m)] = Arg(p, 0); return answer; });
+        void Set(string cls, string names, JToken answer) => On(cls, names, (o, p, m) => { (o ?? root)[Key(m)] = Arg(p); return answer; });
         // keeps the arguments of the last call under the method's name
         void Record(string cls, string names) => On(cls, names, (o, p, m) => { (o ?? root)[m] = Args(p); return null; });
         void Remove(string cls) => On(cls, "removeThis", (o, p, m) => { Of(o).List.Remove(o); Reindex(); return null; });
