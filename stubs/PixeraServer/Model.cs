@@ -106,7 +106,8 @@ namespace PixeraServer
             return a;
         }
         static JObject Pick(JObject p, string names) => new JObject(names.Split(' ').Select(n => new JProperty(n, p[n])));
-        static JToken Find(IEnumerable<JToken> list, JToken name) => list?.FirstOrDefault(x => (string)x["name"] == (string)name)?["handle"] ?? 0;
+        static JToken Named(IEnumerable<JToken> list, JToken name) => list?.FirstOrDefault(x => (string)x["name"] == (string)name);
+        static JToken Find(IEnumerable<JToken> list, JToken name) => Named(list, name)?["handle"] ?? 0;
         static JArray Handles(JToken list) => new JArray(list?.Select(x => x["handle"]) ?? Enumerable.Empty<JToken>());
         static JToken At(JToken list, JToken i) => list[(int)i]["handle"];
 
@@ -146,7 +147,7 @@ namespace PixeraServer
             JToken found = null;
             foreach (var s in segs.Skip(1))
             {
-                found = kids.FirstOrDefault(k => (string)k["name"] == s);
+                found = Named(kids, s);
                 if (found == null) return 0;
                 kids = Lists.SelectMany(l => found[l] as JArray ?? new JArray());
             }
@@ -170,8 +171,8 @@ namespace PixeraServer
             On("Screens", "getScreenWithName", (o, p, m) => Find(root["screens"], p["name"]));
             On("Screens", "setNamedScreenPosition", (o, p, m) =>
             {
-                var s = root["screens"].FirstOrDefault(x => (string)x["name"] == (string)p["name"]);
-                if (s != null) s["position"] = Pick(p, "xPos yPos zPos");
+                var screen = Named(root["screens"], p["name"]);
+                if (screen != null) screen["position"] = Pick(p, "xPos yPos zPos");
                 return null;
             });
             On("Screens", "getFirstTimelineWithHomeScreen", (o, p, m) =>
@@ -214,7 +215,7 @@ namespace PixeraServer
             {
                 JToken folder = new JObject { ["children"] = root["resources"] };
                 foreach (var n in ((string)p["namePath"]).Split('/'))
-                    folder = folder?["children"]?.FirstOrDefault(x => (string)x["name"] == n);
+                    folder = Named(folder?["children"], n);
                 return folder?["children"] != null ? folder["handle"] : 0;
             });
             On("Resources", "getJsonDescrip", (o, p, m) => root["resources"].ToString());
@@ -335,9 +336,9 @@ namespace PixeraServer
 
             On("Direct", "registerScreen", (o, p, m) =>
             {
-                var handle = Find(root["screens"], p["name"]);
-                if ((long)handle != 0) index[(long)handle].Obj["registerScreen"] = Args(p);
-                return handle;
+                var screen = Named(root["screens"], p["name"]);
+                if (screen != null) screen["registerScreen"] = Args(p);
+                return screen?["handle"] ?? 0;
             });
             On("Direct", "setPosition", (o, p, m) => { o["position"] = Pick(p, "xPos yPos zPos"); return null; });
         }
