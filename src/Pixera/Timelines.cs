@@ -443,7 +443,7 @@ namespace DalraNia.Pixera
                         a.writeID(10);
                         a.writeMethode("Pixera.Timelines.Timeline." + System.Reflection.MethodBase.GetCurrentMethod().Name);
 
-                        a.writeParamsString("pathinstancePath", pathinstancePath);
+                        a.writeParamsString("instancePath", pathinstancePath);
                         a.endparams();
                         
                         a = c.Send(a);
@@ -789,7 +789,7 @@ namespace DalraNia.Pixera
                         a.writeID(10);
                         a.writeMethode("Pixera.Timelines.Layer." + System.Reflection.MethodBase.GetCurrentMethod().Name);
 
-                        a.writeParamsString("pathinstancePath", pathinstancePath);
+                        a.writeParamsString("instancePath", pathinstancePath);
                         a.endparams();
                         
                         a = c.Send(a);
@@ -1040,7 +1040,7 @@ namespace DalraNia.Pixera
                         a.writeID(10);
                         a.writeMethode("Pixera.Timelines.Node." + System.Reflection.MethodBase.GetCurrentMethod().Name);
 
-                        a.writeParamsString("pathinstancePath", pathinstancePath);
+                        a.writeParamsString("instancePath", pathinstancePath);
                         a.endparams();
                         
                         a = c.Send(a);
@@ -1178,7 +1178,7 @@ namespace DalraNia.Pixera
                         a.writeID(10);
                         a.writeMethode("Pixera.Timelines.Param." + System.Reflection.MethodBase.GetCurrentMethod().Name);
 
-                        a.writeParamsString("pathinstancePath", pathinstancePath);
+                        a.writeParamsString("instancePath", pathinstancePath);
                         a.endparams();
                         
                         a = c.Send(a);
@@ -1559,7 +1559,7 @@ namespace DalraNia.Pixera
                         a.writeID(10);
                         a.writeMethode("Pixera.Timelines.Cue." + System.Reflection.MethodBase.GetCurrentMethod().Name);
 
-                        a.writeParamsString("pathinstancePath", pathinstancePath);
+                        a.writeParamsString("instancePath", pathinstancePath);
                         a.endparams();
                         
                         a = c.Send(a);

@@ -142,7 +142,7 @@ namespace PixeraServer
         void Remove(string cls) => On(cls, "removeThis", (o, p, m) => { Of(o).List.Remove(o); Reindex(); return null; });
         void InstancePath(string cls) => On(cls, "getHandleFromInstancePath", (o, p, m) =>
         {
-            var segs = ((string)p["pathinstancePath"]).Split('.');
+            var segs = ((string)p["instancePath"]).Split('.');
             IEnumerable<JToken> kids = root[segs[0].ToLowerInvariant()] as JArray ?? new JArray();
             JToken found = null;
             foreach (var s in segs.Skip(1))

@@ -62,6 +62,7 @@ namespace PixeraClient.Tests
             Assert.Contains("\"Subtitle\"", new Resources(raw).getJsonDescrip());
             var subtitle = new Resources.Resource(raw).getHandleFromInstancePath("Resources.Media.Texts.Subtitle");
             Assert.Equal(pixera.getResourceFolderWithNamePath("Media/Texts").getResourceAtIndex(1), subtitle);
+            Assert.Equal(new Resources(raw).getResourceFolderWithNamePath("Media/Texts"), new Resources.ResourceFolder(raw).getHandleFromInstancePath("Resources.Media.Texts"));
             Resources.handle = subtitle;
             new Resources.Resource(raw).removeThis();
             Assert.Equal(new[] { "Title" }, pixera.getFileNamesWithFolderNamePath("Media/Texts"));

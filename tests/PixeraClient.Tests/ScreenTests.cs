@@ -14,6 +14,7 @@ namespace PixeraClient.Tests
             Assert.Equal(2, pixera.getId("Screen 2"));
             Assert.Equal(3, pixera.getId(screens[2]));
             Assert.Equal("Dome", pixera.getName(screens[2]));
+            Assert.Equal(screens[1], new DalraNia.Pixera.Screen.Screens(raw).getHandleFromInstancePath("Screens.Screen 2"));
             Assert.Equal(pixera.getTimelineHandle("Show30"), pixera.getFirstTimelineWithHomeScreen("Screen 2"));
             Assert.Equal(0, pixera.getFirstTimelineWithHomeScreen("Dome"));
         }
@@ -106,6 +107,7 @@ namespace PixeraClient.Tests
         {
             Assert.Equal(new[] { "Projector 1", "Projector 2" }, pixera.getProjectorNames());
             Assert.NotEqual(0, pixera.getProjectorWithName("Projector 2"));
+            Assert.Equal(pixera.getProjectorWithName("Projector 2"), new DalraNia.Pixera.Projectors.Projector(raw).getHandleFromInstancePath("Projectors.Projector 2"));
             Assert.True(pixera.ProjectorSetPositionByName("Projector 2", 1, 2, 3));
             Assert.Equal("Projector 2", pixera.getName());
             pixera.activateScreenMapping(-1, true);

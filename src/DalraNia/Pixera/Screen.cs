@@ -673,7 +673,7 @@ namespace DalraNia.Pixera
                 ByteUtil bb = new ByteUtil();
                 bb.writeID(10);
                 bb.writeMethode("Pixera.Screens.Screen." + (MethodInfo.GetCurrentMethod().Name));
-                bb.writeParamsString("pathinstancePath", pathinstancePath);
+                bb.writeParamsString("instancePath", pathinstancePath);
                 bb.endparams();
                 bb = c.Send(bb);
                 return bb.readLong();

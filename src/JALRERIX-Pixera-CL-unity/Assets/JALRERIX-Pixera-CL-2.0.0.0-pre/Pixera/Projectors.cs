@@ -177,7 +177,7 @@ namespace DalraNia.Pixera
 
                 data.writeID(10);
                 data.writeMethode("Pixera.Projectors.Projector." + MethodBase.GetCurrentMethod().Name);
-                data.writeParamsString("pathinstancePath", pathinstancePath);
+                data.writeParamsString("instancePath", pathinstancePath);
                 data.endparams();
                 data = c.Send(data);
                 return data.readLong();

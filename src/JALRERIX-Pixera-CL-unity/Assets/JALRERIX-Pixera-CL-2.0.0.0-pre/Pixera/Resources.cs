@@ -206,7 +206,7 @@ namespace DalraNia.Pixera
 
                 data.writeID(10);
                 data.writeMethode("Pixera.Resources.ResourceFolder." + MethodBase.GetCurrentMethod().Name);
-                data.writeParamsString("pathinstancePath", pathinstancePath);
+                data.writeParamsString("instancePath", pathinstancePath);
                 data.endparams();
                 data = c.Send(data);
                 return data.readLong();
@@ -561,7 +561,7 @@ namespace DalraNia.Pixera
 
                 data.writeID(10);
                 data.writeMethode("Pixera.Resources.Resource." + MethodBase.GetCurrentMethod().Name);
-                data.writeParamsString("pathinstancePath", pathinstancePath);
+                data.writeParamsString("instancePath", pathinstancePath);
                 data.endparams();
                 data = c.Send(data);
                 return data.readLong();
