@@ -171,13 +171,13 @@ namespace DalraNia.Pixera
                 data = c.Send(data);
             }
 
-            public long getHandleFromInstancePath(string pathinstancePath)
+            public long getHandleFromInstancePath(string instancePath)
             {
                 ByteUtil data = new ByteUtil();
 
                 data.writeID(10);
                 data.writeMethode("Pixera.Projectors.Projector." + MethodBase.GetCurrentMethod().Name);
-                data.writeParamsString("instancePath", pathinstancePath);
+                data.writeParamsString("instancePath", instancePath);
                 data.endparams();
                 data = c.Send(data);
                 return data.readLong();

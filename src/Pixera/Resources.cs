@@ -200,13 +200,13 @@ namespace DalraNia.Pixera
                 return data.readLong();
             }
 
-            public long getHandleFromInstancePath(string pathinstancePath)
+            public long getHandleFromInstancePath(string instancePath)
             {
                 ByteUtil data = new ByteUtil();
 
                 data.writeID(10);
                 data.writeMethode("Pixera.Resources.ResourceFolder." + MethodBase.GetCurrentMethod().Name);
-                data.writeParamsString("instancePath", pathinstancePath);
+                data.writeParamsString("instancePath", instancePath);
                 data.endparams();
                 data = c.Send(data);
                 return data.readLong();
@@ -555,13 +555,13 @@ namespace DalraNia.Pixera
                 return data.readDouble();
             }
 
-            public long getHandleFromInstancePath(string pathinstancePath)
+            public long getHandleFromInstancePath(string instancePath)
             {
                 ByteUtil data = new ByteUtil();
 
                 data.writeID(10);
                 data.writeMethode("Pixera.Resources.Resource." + MethodBase.GetCurrentMethod().Name);
-                data.writeParamsString("instancePath", pathinstancePath);
+                data.writeParamsString("instancePath", instancePath);
                 data.endparams();
                 data = c.Send(data);
                 return data.readLong();

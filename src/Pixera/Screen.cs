@@ -668,12 +668,12 @@ namespace DalraNia.Pixera
             /// string instancePath
             /// </summary>
             /// <returns>long</returns>
-            public long getHandleFromInstancePath(string pathinstancePath)
+            public long getHandleFromInstancePath(string instancePath)
             {
                 ByteUtil bb = new ByteUtil();
                 bb.writeID(10);
                 bb.writeMethode("Pixera.Screens.Screen." + (MethodInfo.GetCurrentMethod().Name));
-                bb.writeParamsString("instancePath", pathinstancePath);
+                bb.writeParamsString("instancePath", instancePath);
                 bb.endparams();
                 bb = c.Send(bb);
                 return bb.readLong();

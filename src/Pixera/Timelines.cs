@@ -438,12 +438,12 @@ namespace DalraNia.Pixera
                         return a.readDouble();
             }
 
-            public long getHandleFromInstancePath(string pathinstancePath) {
+            public long getHandleFromInstancePath(string instancePath) {
                 ByteUtil a = new ByteUtil();
                         a.writeID(10);
                         a.writeMethode("Pixera.Timelines.Timeline." + System.Reflection.MethodBase.GetCurrentMethod().Name);
 
-                        a.writeParamsString("instancePath", pathinstancePath);
+                        a.writeParamsString("instancePath", instancePath);
                         a.endparams();
                         
                         a = c.Send(a);
@@ -784,12 +784,12 @@ namespace DalraNia.Pixera
                         return a.readLong();
             }
 
-            public long getHandleFromInstancePath(string pathinstancePath) {
+            public long getHandleFromInstancePath(string instancePath) {
                 ByteUtil a = new ByteUtil();
                         a.writeID(10);
                         a.writeMethode("Pixera.Timelines.Layer." + System.Reflection.MethodBase.GetCurrentMethod().Name);
 
-                        a.writeParamsString("instancePath", pathinstancePath);
+                        a.writeParamsString("instancePath", instancePath);
                         a.endparams();
                         
                         a = c.Send(a);
@@ -1035,12 +1035,12 @@ namespace DalraNia.Pixera
                         return a.readLong();
             }
 
-            public long getHandleFromInstancePath(string pathinstancePath) {
+            public long getHandleFromInstancePath(string instancePath) {
                 ByteUtil a = new ByteUtil();
                         a.writeID(10);
                         a.writeMethode("Pixera.Timelines.Node." + System.Reflection.MethodBase.GetCurrentMethod().Name);
 
-                        a.writeParamsString("instancePath", pathinstancePath);
+                        a.writeParamsString("instancePath", instancePath);
                         a.endparams();
                         
                         a = c.Send(a);
@@ -1173,12 +1173,12 @@ namespace DalraNia.Pixera
                     
             }
 
-            public long getHandleFromInstancePath(string pathinstancePath) {
+            public long getHandleFromInstancePath(string instancePath) {
                 ByteUtil a = new ByteUtil();
                         a.writeID(10);
                         a.writeMethode("Pixera.Timelines.Param." + System.Reflection.MethodBase.GetCurrentMethod().Name);
 
-                        a.writeParamsString("instancePath", pathinstancePath);
+                        a.writeParamsString("instancePath", instancePath);
                         a.endparams();
                         
                         a = c.Send(a);
@@ -1554,12 +1554,12 @@ namespace DalraNia.Pixera
                         return a.readBool();
             }
 
-            public long getHandleFromInstancePath(string pathinstancePath) {
+            public long getHandleFromInstancePath(string instancePath) {
                 ByteUtil a = new ByteUtil();
                         a.writeID(10);
                         a.writeMethode("Pixera.Timelines.Cue." + System.Reflection.MethodBase.GetCurrentMethod().Name);
 
-                        a.writeParamsString("instancePath", pathinstancePath);
+                        a.writeParamsString("instancePath", instancePath);
                         a.endparams();
                         
                         a = c.Send(a);
