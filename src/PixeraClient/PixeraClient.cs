@@ -718,13 +718,13 @@ namespace DalraNia
 			};
 			public TimelineAttributes getAttributes()
 			{
-				TimelineAttributes tmp = new TimelineAttributes();
+				TimelineAttributes attributes = new TimelineAttributes();
 
 				Timelines.handle = handle_list[0];
-				tmp.name = new Timelines.Timeline(client).getName();
-				tmp.fps = Convert.ToInt16(new Timelines.Timeline(client).getFps());
+				attributes.name = new Timelines.Timeline(client).getName();
+				attributes.fps = Convert.ToInt16(new Timelines.Timeline(client).getFps());
 
-				return tmp;
+				return attributes;
 			}
 		};
 
@@ -742,8 +742,8 @@ namespace DalraNia
 		{
 			Timelines.handle = new Timelines(client).getTimelineFromName(TimelineName);
 			int fps = Convert.ToInt16(new Timelines.Timeline(client).getFps());
-			int total_frames_in_Ms = (hours * 60 * 60 * fps) + (minutes * 60 * fps) + (seconds * fps) + frames;
-			TimelineSetCurrentFrameByName(TimelineName, total_frames_in_Ms);
+			int total_frames = (hours * 60 * 60 * fps) + (minutes * 60 * fps) + (seconds * fps) + frames;
+			TimelineSetCurrentFrameByName(TimelineName, total_frames);
 		}
 		public void TimelineSetCurrentFrameByName(string TimelineName, int time)
 		{
@@ -830,8 +830,7 @@ namespace DalraNia
 		}
 		public List<string> TimelineGetTimelineNamen()
 		{
-			List<long> list = new List<long>();
-			list = new Timelines(client).getTimelines();
+			List<long> list = new Timelines(client).getTimelines();
 			List<string> Namenlist = new List<string>();
 			for (int i = 0; i < list.Count; i++)
 			{
@@ -902,14 +901,14 @@ namespace DalraNia
 		public void LayerSetParamByName(string PathLayer, double value)
 		{
 			Timelines.handle = new Timelines(client).getTimelineFromName(PathLayer.Split('.')[0]);
-			var tmp = new Timelines.Timeline(client).getLayers();
-			foreach (var handle in tmp)
+			var layers = new Timelines.Timeline(client).getLayers();
+			foreach (var handle in layers)
 			{
 				if (PathLayer.Split('.')[1] == new Timelines.Layer(client).getName(handle))
 				{
-					var tmp2 = new Timelines.Layer(client).getNodeWithName(handle, PathLayer.Split('.')[2]);
-					var tmp3 = new Timelines.Node(client).getParamWithName(tmp2, PathLayer.Split('.')[3]);
-					new Timelines.Param(client).setValue(tmp3, value);
+					var nodeHandle = new Timelines.Layer(client).getNodeWithName(handle, PathLayer.Split('.')[2]);
+					var paramHandle = new Timelines.Node(client).getParamWithName(nodeHandle, PathLayer.Split('.')[3]);
+					new Timelines.Param(client).setValue(paramHandle, value);
 					break;
 				}
 			}
@@ -921,8 +920,8 @@ namespace DalraNia
 		public void LayerSetOpacityByName(string PathLayer, double value)
 		{
 			Timelines.handle = new Timelines(client).getTimelineFromName(PathLayer.Split('.')[0]);
-			var tmp = new Timelines.Timeline(client).getLayers();
-			foreach (var handle in tmp)
+			var layers = new Timelines.Timeline(client).getLayers();
+			foreach (var handle in layers)
 			{
 				if (PathLayer.Split('.')[1] == new Timelines.Layer(client).getName(handle))
 				{
@@ -934,8 +933,8 @@ namespace DalraNia
 		public double LayerGetOpacityByName(string PathLayer)
 		{
 			Timelines.handle = new Timelines(client).getTimelineFromName(PathLayer.Split('.')[0]);			
-			var tmp = new Timelines.Timeline(client).getLayers();
-			foreach (var handle in tmp)
+			var layers = new Timelines.Timeline(client).getLayers();
+			foreach (var handle in layers)
 			{
 				if (PathLayer.Split('.')[1] == new Timelines.Layer(client).getName(handle))
 				{
@@ -947,14 +946,14 @@ namespace DalraNia
 		public double LayerGetParameterByName(string PathLayer)
 		{
 			Timelines.handle = new Timelines(client).getTimelineFromName(PathLayer.Split('.')[0]);
-			var tmp = new Timelines.Timeline(client).getLayers();
-			foreach (var handle in tmp)
+			var layers = new Timelines.Timeline(client).getLayers();
+			foreach (var handle in layers)
 			{
 				if (PathLayer.Split('.')[1] == new Timelines.Layer(client).getName(handle))
 				{
-					var tmp2 = new Timelines.Layer(client).getNodeWithName(handle, PathLayer.Split('.')[2]);
-					var tmp3 = new Timelines.Node(client).getParamWithName(tmp2, PathLayer.Split('.')[3]);
-					return new Timelines.Param(client).getValue(tmp3);
+					var nodeHandle = new Timelines.Layer(client).getNodeWithName(handle, PathLayer.Split('.')[2]);
+					var paramHandle = new Timelines.Node(client).getParamWithName(nodeHandle, PathLayer.Split('.')[3]);
+					return new Timelines.Param(client).getValue(paramHandle);
 				}
 			}
 			return double.MinValue;
@@ -962,8 +961,8 @@ namespace DalraNia
 		public long LayerHandleOpacityByName(string PathLayer)
 		{
 			Timelines.handle = new Timelines(client).getTimelineFromName(PathLayer.Split('.')[0]);
-			var tmp = new Timelines.Timeline(client).getLayers();
-			foreach (var handle in tmp)
+			var layers = new Timelines.Timeline(client).getLayers();
+			foreach (var handle in layers)
 			{
 				if (PathLayer.Split('.')[1] == new Timelines.Layer(client).getName(handle))
 				{
@@ -975,14 +974,13 @@ namespace DalraNia
 		public long LayerHandleParameterByName(string PathLayer)
 		{
 			Timelines.handle = new Timelines(client).getTimelineFromName(PathLayer.Split('.')[0]);
-			var tmp = new Timelines.Timeline(client).getLayers();
-			foreach (var handle in tmp)
+			var layers = new Timelines.Timeline(client).getLayers();
+			foreach (var handle in layers)
 			{
 				if (PathLayer.Split('.')[1] == new Timelines.Layer(client).getName(handle))
 				{
-					var tmp2 = new Timelines.Layer(client).getNodeWithName(handle, PathLayer.Split('.')[2]);
-					var tmp3 = new Timelines.Node(client).getParamWithName(tmp2, PathLayer.Split('.')[3]);
-					return tmp3;
+					var nodeHandle = new Timelines.Layer(client).getNodeWithName(handle, PathLayer.Split('.')[2]);
+					return new Timelines.Node(client).getParamWithName(nodeHandle, PathLayer.Split('.')[3]);
 				}
 			}
 			return long.MinValue;
@@ -990,8 +988,8 @@ namespace DalraNia
 		public void LayerSetTransportByName(string PathLayer, int value, bool loop)
 		{
 			Timelines.handle = new Timelines(client).getTimelineFromName(PathLayer.Split('.')[0]);
-			var tmp = new Timelines.Timeline(client).getLayers();
-			foreach (var handle in tmp)
+			var layers = new Timelines.Timeline(client).getLayers();
+			foreach (var handle in layers)
 			{
 				if (PathLayer.Split('.')[1] == new Timelines.Layer(client).getName(handle))
 				{
@@ -1003,13 +1001,13 @@ namespace DalraNia
 		public void LayerSetParamsByName(string PathLayer, List<double> values)
 		{
 			Timelines.handle = new Timelines(client).getTimelineFromName(PathLayer.Split('.')[0]);
-			var tmp = new Timelines.Timeline(client).getLayers();
-			foreach (var handle in tmp)
+			var layers = new Timelines.Timeline(client).getLayers();
+			foreach (var handle in layers)
 			{
 				if (PathLayer.Split('.')[1] == new Timelines.Layer(client).getName(handle))
 				{
-					var tmp2 = new Timelines.Layer(client).getNodeWithName(handle, PathLayer.Split('.')[2]);
-					new Timelines.Node(client).setValues(tmp2, values);
+					var nodeHandle = new Timelines.Layer(client).getNodeWithName(handle, PathLayer.Split('.')[2]);
+					new Timelines.Node(client).setValues(nodeHandle, values);
 					break;
 				}
 			}
@@ -1123,8 +1121,7 @@ namespace DalraNia
 		public List<string> CueGetCuesNameList(string TimelineName)
 		{
 			Timelines.handle = new Timelines(client).getTimelineFromName(TimelineName);
-			List<long> list = new List<long>();
-			list = new Timelines.Timeline(client).getCues();
+			List<long> list = new Timelines.Timeline(client).getCues();
 			List<string> Namenlist = new List<string>();
 			for (int i = 0; i < list.Count; i++)
 			{
@@ -1142,9 +1139,7 @@ namespace DalraNia
 		{
 			CueGetCuesTimeListResult tmp_return_list = new CueGetCuesTimeListResult();
 			Timelines.handle = new Timelines(client).getTimelineFromName(TimelineName);
-			List<long> list = new List<long>();
-			list = new Timelines.Timeline(client).getCues();
-			List<string> Operation_list = new List<string>();
+			List<long> list = new Timelines.Timeline(client).getCues();
 			int fps = Convert.ToInt16(new Timelines.Timeline(client).getFps());
 
 			tmp_return_list.timecode = new List<string>();
@@ -1218,8 +1213,7 @@ namespace DalraNia
 		public List<string> CueGetCuesOperationList(string TimelineName)
 		{
 			Timelines.handle = new Timelines(client).getTimelineFromName(TimelineName);
-			List<long> list = new List<long>();
-			list = new Timelines.Timeline(client).getCues();
+			List<long> list = new Timelines.Timeline(client).getCues();
 			List<string> Operation_list = new List<string>();
 			for (int i = 0; i < list.Count; i++)
 			{
@@ -1251,9 +1245,8 @@ namespace DalraNia
 		public List<string> CueGetCuesJumpTargetList(string TimelineName)
 		{
 			Timelines.handle = new Timelines(client).getTimelineFromName(TimelineName);
-			List<long> list = new List<long>();
-			list = new Timelines.Timeline(client).getCues();
-			List<string> Operation_list = new List<string>();
+			List<long> list = new Timelines.Timeline(client).getCues();
+			List<string> JumpTarget_list = new List<string>();
 			for (int i = 0; i < list.Count; i++)
 			{
 				Timelines.handle = list[i];
@@ -1274,12 +1267,12 @@ namespace DalraNia
 						modus = "";
 						break;
 					case 4:
-						modus = (new Timelines.Cue(client)).getJumpGoalTime().ToString();
+						modus = new Timelines.Cue(client).getJumpGoalTime().ToString();
 						break;
 				}
-				Operation_list.Add(modus);
+				JumpTarget_list.Add(modus);
 			}
-			return Operation_list;
+			return JumpTarget_list;
 		}
 		#endregion
 		public void closeApp(bool saveProject)
