@@ -32,8 +32,7 @@ namespace DalraNia.Pixera
                 bb.writeID(9);
                 bb.writeMethode("Pixera.Settings." + "SettingsGeneral" + "." + (MethodInfo.GetCurrentMethod().Name));
                 bb = c.Send(bb);
-                Boolean obj = bb.readBool();
-                return obj;
+                return bb.readBool();
             }
             /// <summary>
             /// getShowScaleAsSize 
@@ -46,8 +45,7 @@ namespace DalraNia.Pixera
                 bb.writeID(9);
                 bb.writeMethode("Pixera.Settings." + "SettingsGeneral" + "." + (MethodInfo.GetCurrentMethod().Name));
                 bb = c.Send(bb);
-                Boolean obj = bb.readBool();
-                return obj;
+                return bb.readBool();
             }
         }
     }

@@ -64,9 +64,9 @@ namespace DalraNia.client
                 bytes[3] //d
             };
             NetworkStream nwStream = client.GetStream();
-            byte[] bytesToSend = new byte[8 + Encoding.UTF8.GetBytes(data.send_json.ToString()).Length];
+            byte[] bytesToSend = new byte[prefix.Length + Encoding.UTF8.GetBytes(data.send_json.ToString()).Length];
             prefix.CopyTo(bytesToSend, 0);
-            Encoding.UTF8.GetBytes(data.send_json.ToString()).CopyTo(bytesToSend, 8);
+            Encoding.UTF8.GetBytes(data.send_json.ToString()).CopyTo(bytesToSend, prefix.Length);
 
             Console.WriteLine("Request: " + data.send_json.ToString());
 
@@ -74,7 +74,7 @@ namespace DalraNia.client
 
             nwStream.Write(bytesToSend, 0, bytesToSend.Length);
             nwStream.Flush();
-            byte[] rply = new byte[8];
+            byte[] rply = new byte[prefix.Length];
             nwStream.Read(rply, 0, rply.Length);
 
             if (rply[0] != prefix[0] || rply[1] != prefix[1] || rply[2] != prefix[2] || rply[3] != prefix[3])
@@ -95,13 +95,11 @@ namespace DalraNia.client
                 return null;
             }
 
-            long size = rplyLength;
-
             byte[] rplyBytes;
             using (MemoryStream rplyStream = new MemoryStream())
             {
                 byte[] chunk = new byte[8192];
-                long remaining = size;
+                long remaining = rplyLength;
                 while (remaining > 0)
                 {
                     int n = nwStream.Read(chunk, 0, (int)Math.Min(chunk.Length, remaining));
