@@ -102,8 +102,6 @@ namespace DalraNia.Pixera
                         a.endparams();
                         
                         a = c.Send(a);
-
-                        // void type
             }
 
             public Newtonsoft.Json.Linq.JObject getAttributes() {
@@ -202,8 +200,6 @@ namespace DalraNia.Pixera
                         a.endparams();
                         
                         a = c.Send(a);
-
-                        // void type
             }
 
 
@@ -245,8 +241,6 @@ namespace DalraNia.Pixera
                         a.endparams();
                         
                         a = c.Send(a);
-
-                        // void type
             }
 
 
@@ -335,8 +329,6 @@ namespace DalraNia.Pixera
                         a.endparams();
                         
                         a = c.Send(a);
-
-                        // void type
             }
 
 
@@ -349,8 +341,6 @@ namespace DalraNia.Pixera
                         a.endparams();
                         
                         a = c.Send(a);
-
-                        // void type
             }
 
 
@@ -363,8 +353,6 @@ namespace DalraNia.Pixera
                         a.endparams();
                         
                         a = c.Send(a);
-
-                        // void type
             }
 
 
@@ -379,8 +367,6 @@ namespace DalraNia.Pixera
                         a.endparams();
                         
                         a = c.Send(a);
-
-                        // void type
             }
 
             public void setOpacity(double value) {
@@ -393,8 +379,6 @@ namespace DalraNia.Pixera
                         a.endparams();
                         
                         a = c.Send(a);
-
-                        // void type
             }
 
             public void setOpacity(long handle, double value) {
@@ -407,8 +391,6 @@ namespace DalraNia.Pixera
                         a.endparams();
                         
                         a = c.Send(a);
-
-                        // void type
             }
 
 
@@ -468,8 +450,6 @@ namespace DalraNia.Pixera
                         a.endparams();
                         
                         a = c.Send(a);
-
-                        // void type
             }
 
 
@@ -569,8 +549,6 @@ namespace DalraNia.Pixera
                         a.endparams();
                         
                         a = c.Send(a);
-
-                        // void type
             }
 
 
@@ -610,8 +588,6 @@ namespace DalraNia.Pixera
                         a.endparams();
                         
                         a = c.Send(a);
-
-                        // void type
             }
             public void setOpacity(long handle, double value) {
                 ByteUtil a = new ByteUtil();
@@ -623,8 +599,6 @@ namespace DalraNia.Pixera
                         a.endparams();
                         
                         a = c.Send(a);
-
-                        // void type
             }
 
 
@@ -665,8 +639,6 @@ namespace DalraNia.Pixera
                         a.endparams();
                         
                         a = c.Send(a);
-
-                        // void type
             }
 
             public void setTransport(long handle, int mode, bool loop) {
@@ -680,8 +652,6 @@ namespace DalraNia.Pixera
                         a.endparams();
                         
                         a = c.Send(a);
-
-                        // void type
             }
 
             public int getTransportMode() {
@@ -722,8 +692,6 @@ namespace DalraNia.Pixera
                         a.endparams();
                         
                         a = c.Send(a);
-
-                        // void type
             }
 
 
@@ -837,8 +805,6 @@ namespace DalraNia.Pixera
                         a.endparams();
                         
                         a = c.Send(a);
-
-                        // void type
             }
 
 
@@ -908,8 +874,6 @@ namespace DalraNia.Pixera
                         a.endparams();
                         
                         a = c.Send(a);
-
-                        // void type
             }
 
 
@@ -925,8 +889,6 @@ namespace DalraNia.Pixera
                         a.endparams();
                         
                         a = c.Send(a);
-
-                        // void type
             }
         }
         #endregion
@@ -1003,8 +965,6 @@ namespace DalraNia.Pixera
                         a.endparams();
                         
                         a = c.Send(a);
-
-                        // void type
             }
 
             public void setValues(long handle, List<double> values) {
@@ -1017,8 +977,6 @@ namespace DalraNia.Pixera
                         a.endparams();
                         
                         a = c.Send(a);
-
-                        // void type
             }
 
 
@@ -1094,8 +1052,6 @@ namespace DalraNia.Pixera
                         a.endparams();
                         
                         a = c.Send(a);
-
-                        // void type
             }
 
             public void setValue(long handle, double value) {
@@ -1108,8 +1064,6 @@ namespace DalraNia.Pixera
                         a.endparams();
                         
                         a = c.Send(a);
-
-                        // void type
             }
 
 
@@ -1154,8 +1108,6 @@ namespace DalraNia.Pixera
                         a.endparams();
                         
                         a = c.Send(a);
-
-                        // void type
             }
 
 
@@ -1203,8 +1155,6 @@ namespace DalraNia.Pixera
                         a.endparams();
                         
                         a = c.Send(a);
-
-                        // void type
             }
 
 
@@ -1217,8 +1167,6 @@ namespace DalraNia.Pixera
                         a.endparams();
                         
                         a = c.Send(a);
-
-                        // void type
             }
 
 
@@ -1232,8 +1180,6 @@ namespace DalraNia.Pixera
                         a.endparams();
                         
                         a = c.Send(a);
-
-                        // void type
             }
 
 
@@ -1463,8 +1409,6 @@ namespace DalraNia.Pixera
                         a.endparams();
                         
                         a = c.Send(a);
-
-                        // void type
             }
 
 
