@@ -6,7 +6,7 @@ namespace DalraNia.Pixera
 {
     /**
      * <summary>
-     * Manages direct conveyeor outputs.
+     * Manages direct conveyor outputs.
      * </summary>
      */
     public class Direct

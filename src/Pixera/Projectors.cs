@@ -153,7 +153,7 @@ namespace DalraNia.Pixera
 
             /**
             * <param name="screenId">Specifies can be -1 to refers all screens or the ID of a specified screen.</param>
-            * <param name="isActive">The value of falsch deactivates the mapping when this value is equal to true it activates the mapping.</param>
+            * <param name="isActive">The value of false deactivates the mapping when this value is equal to true it activates the mapping.</param>
             * <summary>
             * Activates or deactivates the screen mapping for the selected screen (add one or all) of the projectors.
             * </summary>

@@ -521,9 +521,9 @@ namespace DalraNia.Pixera
 
             /**
              * <param name="handle">Resource handle</param>
-             * <param name="lineHeight">Heigth of a line</param>
+             * <param name="lineHeight">Height of a line</param>
              * <summary>
-             * Sets the current lineHight.
+             * Sets the current lineHeight.
              * </summary>
              */
             public void setLineHeight(long handle, double lineHeight)

@@ -53,7 +53,7 @@ namespace DalraNia.Pixera
         }
 
         /**
-        * one liner for inserting messages into ebug buffer
+        * one liner for inserting messages into debug buffer
         **/
         public string outputDebug(string message)
         {

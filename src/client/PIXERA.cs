@@ -26,7 +26,7 @@ namespace DalraNia.client
 
         /**
          * <param name="ip">IP-Address of the Receiving application/device.</param>
-         * <param name="port">Port of the Receiving applikation/device.</param>
+         * <param name="port">Port of the Receiving application/device.</param>
          * <summary>
          * Creates an instance of a Pixera server at IP and Port
          * </summary>
@@ -43,7 +43,7 @@ namespace DalraNia.client
         }
         /**
          * 
-         * <param name="data">ByteUtil with content of JSON object and erros sendt from the client.</param>
+         * <param name="data">ByteUtil with content of JSON object and errors sent from the client.</param>
          * <returns>ByteUtil Result after a successfull JSON command.</returns>
          * <summary>
          * Sends a Command to the server.
