@@ -29,6 +29,7 @@ namespace DalraNia.Helper
             catch
             {
                 Console.WriteLine("Error read Parse Json");
+                throw;
             }
         }
 

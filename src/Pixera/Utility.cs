@@ -75,6 +75,8 @@ namespace DalraNia.Pixera
             ByteUtil data = new ByteUtil();
             data.writeID(4);
             data.writeMethode("Pixera.Utility." + MethodBase.GetCurrentMethod().Name);
+            data.writeParamsString("message", message);
+            data.endparams();
             data = c.Send(data);
         }
 

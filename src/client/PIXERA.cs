@@ -75,7 +75,11 @@ namespace DalraNia.client
             nwStream.Write(bytesToSend, 0, bytesToSend.Length);
             nwStream.Flush();
             byte[] rply = new byte[prefix.Length];
-            nwStream.Read(rply, 0, rply.Length);
+            for (int got = 0, n; got < rply.Length; got += n)
+            {
+                n = nwStream.Read(rply, got, rply.Length - got);
+                if (n <= 0) break;
+            }
 
             if (rply[0] != prefix[0] || rply[1] != prefix[1] || rply[2] != prefix[2] || rply[3] != prefix[3])
             {
@@ -134,7 +138,8 @@ namespace DalraNia.client
             byte[] reply = new byte[2048];
             for (int i = 0; i < reply.Length; i++)
             {
-                nwStream.Read(reply, i, 1);
+                if (i == reply.Length - 1) Array.Resize(ref reply, reply.Length * 2);
+                if (nwStream.Read(reply, i, 1) <= 0) break;
                 if (i < 3) continue;
                 if (reply[i - 3] == 0x30 && reply[i - 2] == 0x78 && reply[i - 1] == 0x50 && reply[i] == 0x58)
                     break;

@@ -15,6 +15,8 @@ namespace PixeraClient.Tests
             Assert.Equal("hello", pixera.outputDebug("hello"));
             pixera.requestCallback("Pixera.Utility.noop");
             Assert.Equal("Pixera.Utility.noop", (string)Saved()["requestCallback"]["functionName"]);
+            new DalraNia.Pixera.Utility(raw).noop("ping");
+            Assert.Equal("ping", (string)Saved()["noop"]["message"]);
 
             pixera.setShowContextInReplies(true);
             var data = new ByteUtil();
